@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using TabTale;
 using UnityEngine;
-using strange.extensions.dispatcher.eventdispatcher.api;
 
 public class AchievementManager {
     [Inject]

@@ -30,7 +30,7 @@ public class AnimationGroupOptimizer : MonoBehaviour {
 
     public void Toggle(string animationName) {
         foreach (var group in animations) {
-
+            group.animationGroup.gameObject.SetActive(group.animationClip.name == animationName || alwaysVisible.Contains(group.animationGroup));
         }
     }
 }

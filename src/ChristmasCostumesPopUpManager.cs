@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using TabTale;
-using TabTale.Plugins.Ebiquity;
 using UnityEngine;
 using UnityEngine.UI;
 

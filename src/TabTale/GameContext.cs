@@ -69,7 +69,10 @@ namespace TabTale {
 		private void BindCommands()
 		{
 			//Bind Commands
+            commandBinder.SafeBind<StartSignal>().To<StartCommand>();
             commandBinder.SafeBind<MysteryBoxOpenedSignal>().To<ShowMysteryBoxModalCommand>();
+            commandBinder.SafeBind<MatchStartSignal>().To<MatchStartedCommand>();
+            commandBinder.SafeBind<MatchEndSignal>().To<MatchEndedCommand>();
             //Will do an anti pattern since we cannot bind to singleton with the strange once the cross context was setup already
             //will cause InvalidBindingException
             //need to unbind first
@@ -150,6 +153,7 @@ namespace TabTale {
 			injectionBinder.Bind<WatcherBeamConfigModel>().ToSingleton().CrossContext();
 			injectionBinder.Bind<PowerupConfigModel>().ToSingleton().CrossContext();
 			injectionBinder.Bind<OutfitConfigModel>().ToSingleton().CrossContext();
+			injectionBinder.Bind<CampaignConfigModel>().ToSingleton().CrossContext();
 		}
 
 		/// <summary>
