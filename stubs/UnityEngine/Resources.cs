@@ -16,7 +16,12 @@ namespace UnityEngine
             if (typeof(T) == typeof(TextAsset) && File.Exists(file + ".json"))
                 return new TextAsset(File.ReadAllText(file + ".json")) as T;
             if (typeof(T) == typeof(GameObject) && File.Exists(file + ".prefab"))
-                return new GameObject(Path.GetFileName(path)) as T;
+            {
+                // A prefab is an asset: only its copies are in the scene.
+                GameObject prefab = new GameObject(Path.GetFileName(path));
+                PlayerLoop.objects.Remove(prefab);
+                return prefab as T;
+            }
             if (typeof(T) == typeof(ScriptableObject) && File.Exists(file + ".asset"))
                 return CreateScriptableObject(File.ReadAllText(file + ".asset").Trim()) as T;
             return null;
