@@ -71,7 +71,7 @@ public class PatronConfigData : IConfigData
 	}
 	
 	/// <summary>
-	/// The Range fields are copied with Clone, except leaveTime, which is assigned directly.
+	/// The Range fields are copied with Clone.
 	/// </summary>
 	public IConfigData Clone()
 	{
@@ -90,7 +90,7 @@ public class PatronConfigData : IConfigData
 			angerCooldown = angerCooldown,
 			doublePoints = doublePoints,
 			canLeave = canLeave,
-			leaveTime = leaveTime,
+			leaveTime = leaveTime.Clone(),
 			timeToSignal = timeToSignal.Clone(),
 			signalDuration = signalDuration,
 			timeSpentInvisible = timeSpentInvisible.Clone(),

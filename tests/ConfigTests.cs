@@ -75,8 +75,9 @@ namespace GameTests
             PatronConfigData patron = Get<PatronConfigModel>().GetPatronConfigById("normal");
             PatronConfigData patronCopy = (PatronConfigData)patron.Clone();
             patronCopy.timeToSignal.max = 99;
+            patronCopy.leaveTime.min = 99;
             Assert.Equal(3, patron.timeToSignal.max);
-            Assert.Same(patron.leaveTime, patronCopy.leaveTime);
+            Assert.Equal(20, patron.leaveTime.min);
 
             LayoutConfigData layout = Get<LayoutConfigModel>().GetLayoutConfigById("layout_1");
             LayoutConfigData layoutCopy = (LayoutConfigData)layout.Clone();
