@@ -69,16 +69,15 @@ public class PowerupConfigData : IConfigData
 }
 public class PowerupConfigModel : ConfigModel<PowerupConfigData>
 {
-	public List<PowerupConfigData> GetAllPatronConfigs()
+	public List<PowerupConfigData> GetAllPowerupConfigs()
 	{
 		return _configs as List<PowerupConfigData>;
 	}
 	
 	/// <summary>
-	/// Despite its name, this searches power-up configs. It returns null on no match, and the first
-	/// entry wins on duplicates.
+	/// Returns null on no match. With duplicate ids the first stored entry wins.
 	/// </summary>
-	public PowerupConfigData GetPatronConfigById(string id)
+	public PowerupConfigData GetPowerupConfigById(string id)
 	{
 		return _configs.FirstOrDefault(x => x.id == id);
 	}

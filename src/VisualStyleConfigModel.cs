@@ -5,17 +5,16 @@ using TabTale;
 
 
 /// <summary>
-/// The Level in these method names is kept as is, but they look up visual style records. Null is
-/// returned on a failed cast or no match.
+/// Null is returned on a failed cast or no match.
 /// </summary>
 public class VisualStyleConfigModel : ConfigModel<VisualStyleConfigData>
 {
-    public List<VisualStyleConfigData> GetAllLevelConfigs()
+    public List<VisualStyleConfigData> GetAllVisualStyleConfigs()
     {
         return _configs as List<VisualStyleConfigData>;
     }
 
-    public VisualStyleConfigData GetLevelConfigById(string id)
+    public VisualStyleConfigData GetVisualStyleConfigById(string id)
     {
         return _configs.FirstOrDefault(x => x.id == id);
     }

@@ -28,10 +28,10 @@ namespace GameTests
             Assert.Null(Get<LevelConfigModel>().GetLevelConfigById("level_9"));
 
             Assert.Equal(PatronConfigData.Type.BABY, Get<PatronConfigModel>().GetPatronConfigById("baby").type);
-            Assert.Equal("garden", Get<VisualStyleConfigModel>().GetLevelConfigById("garden").id);
+            Assert.Equal("garden", Get<VisualStyleConfigModel>().GetVisualStyleConfigById("garden").id);
             Assert.Equal("table", Get<LayoutConfigModel>().GetLayoutConfigById("layout_1").obstacleDescriptions[0].itemName);
             Assert.Equal(2f, Get<WatcherConfigModel>().GetWatcherConfigById("watcher_2").normalBeams[0].weight);
-            Assert.Equal(PowerupConfigData.Type.TIMEFREEZE, Get<PowerupConfigModel>().GetPatronConfigById("timefreeze").type);
+            Assert.Equal(PowerupConfigData.Type.TIMEFREEZE, Get<PowerupConfigModel>().GetPowerupConfigById("timefreeze").type);
             Assert.Equal(OutfitEffect.Effect.DOUBLE_GOLD, Get<OutfitConfigModel>().GetOutfitConfigById("outfit_santa").effects[0].type);
 
             // Two records share this id: the first wins.
@@ -102,7 +102,7 @@ namespace GameTests
             WatcherBeamConfigData beamCopy = (WatcherBeamConfigData)beam.Clone();
             Assert.Equal(new object[] { 90f, 2, true }, new object[] { beamCopy.sweepAngle, beamCopy.numberOfSweeps, beamCopy.picksRandomTable });
 
-            PowerupConfigData powerup = Get<PowerupConfigModel>().GetPatronConfigById("invisibility");
+            PowerupConfigData powerup = Get<PowerupConfigModel>().GetPowerupConfigById("invisibility");
             PowerupConfigData powerupCopy = (PowerupConfigData)powerup.Clone();
             powerupCopy.durations[0] = 99;
             powerupCopy.weights.Add(1);
