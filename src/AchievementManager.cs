@@ -19,7 +19,7 @@ public class AchievementManager {
     [PostConstruct]
     public void Initialize() {
         if (_trackers.Count == 0) {
-            List<AchievementsConfigData> configs = achievementsConfigModel.GetAllConfigs() as List<AchievementsConfigData>;
+            List<AchievementsConfigData> configs = achievementsConfigModel.GetAllConfigs();
             string store = "ios";
 #if UNITY_ANDROID
             store = "google";

@@ -147,7 +147,7 @@ public class LevelConfigModel : ConfigModel<LevelConfigData>
 {
     public List<LevelConfigData> GetAllLevelConfigs()
     {
-        return _configs as List<LevelConfigData>;
+        return _configs;
     }
 
     /// <summary>

@@ -96,7 +96,7 @@ public class OutfitConfigModel : ConfigModel<OutfitConfigData>
     
 	public List<OutfitConfigData> GetAllOutfitConfigs()
 	{
-		return _configs as List<OutfitConfigData>;
+		return _configs;
 	}
 
 	/// <summary>

@@ -105,7 +105,7 @@ public class PatronConfigModel : ConfigModel<PatronConfigData>
 {
 	public List<PatronConfigData> GetAllPatronConfigs()
 	{
-		return _configs as List<PatronConfigData>;
+		return _configs;
 	}
 	
 	/// <summary>

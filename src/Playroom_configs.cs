@@ -65,9 +65,7 @@ public class LayoutConfigModel : ConfigModel<LayoutConfigData>
 {
     public List<LayoutConfigData> GetAllLayoutConfigs()
     {
-        // The "as" cast yields null, not an exception, when the stored collection is not a List of
-        // this type.
-        return _configs as List<LayoutConfigData>;
+        return _configs;
     }
 
     public LayoutConfigData GetLayoutConfigById(string id)

@@ -71,7 +71,7 @@ public class PowerupConfigModel : ConfigModel<PowerupConfigData>
 {
 	public List<PowerupConfigData> GetAllPowerupConfigs()
 	{
-		return _configs as List<PowerupConfigData>;
+		return _configs;
 	}
 	
 	/// <summary>

@@ -5,13 +5,13 @@ using TabTale;
 
 
 /// <summary>
-/// Null is returned on a failed cast or no match.
+/// Null is returned on no match.
 /// </summary>
 public class VisualStyleConfigModel : ConfigModel<VisualStyleConfigData>
 {
     public List<VisualStyleConfigData> GetAllVisualStyleConfigs()
     {
-        return _configs as List<VisualStyleConfigData>;
+        return _configs;
     }
 
     public VisualStyleConfigData GetVisualStyleConfigById(string id)

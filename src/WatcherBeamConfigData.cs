@@ -81,7 +81,7 @@ public class WatcherBeamConfigModel : ConfigModel<WatcherBeamConfigData>
 {
     public List<WatcherBeamConfigData> GetAllWatcherBeamConfigs()
     {
-        return _configs as List<WatcherBeamConfigData>;
+        return _configs;
     }
 
     /// <summary>

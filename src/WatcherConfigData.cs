@@ -74,7 +74,7 @@ public class WatcherConfigModel : ConfigModel<WatcherConfigData>
 {
 	public List<WatcherConfigData> GetAllWatcherConfigs()
 	{
-		return _configs as List<WatcherConfigData>;
+		return _configs;
 	}
 	
 	/// <summary>
