@@ -47,7 +47,6 @@ public class CharacterMovement : MonoBehaviour {
 		// Facing is only updated in the walking state, so a begging or idle character keeps its
 		// last orientation.
 		if(this.animator.GetCurrentAnimatorStateInfo(0).shortNameHash == walkState) {
-			Direction direction;
 			// Get the angle in radians
 			float theta = Mathf.Atan2(movingDir.y, movingDir.x);
 			

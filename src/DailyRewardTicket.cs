@@ -27,7 +27,7 @@ public class DailyRewardTicket : MonoBehaviour {
 	public void Awake () {
 		// Every child name must exist, otherwise Find returns null and Awake throws.
 		BG_White = this.gameObject.transform.Find("BG_White").gameObject;
-		BG_White_Top = this.gameObject.transform.Find("BG_White_Top").gameObject;;
+		BG_White_Top = this.gameObject.transform.Find("BG_White_Top").gameObject;
 		TODAY = this.gameObject.transform.Find ("TODAY").gameObject;
 		BG_Orange = this.gameObject.transform.Find("BG_Orange").gameObject;
 		BG_Pink = this.gameObject.transform.Find("BG_Pink").gameObject;

@@ -34,7 +34,6 @@ namespace TabTale
 		public override void Execute ()
 		{
 			logger.Log(Tag, "Execute");
-			IGameApplication instance = GameApplication.Instance;
 			
 			// Game state is started before anything else in this command runs.
 			_gameStateModel.StartGame();
