@@ -115,7 +115,7 @@ namespace TabTale {
 			// tracker is not shared between consumers the way AchievementManager is.
 			injectionBinder.Bind<AchievementTracker>().To<AchievementTracker>().CrossContext();
 			injectionBinder.Bind<AchievementManager>().ToSingleton().CrossContext();
-			// Callers inject the IRateUsService interface, and RebBind points it at this
+			// Callers inject the IRateUsService interface, and ReBind points it at this
 			// implementation. That lets code depend on the interface while this context picks the
 			// concrete type.
 			injectionBinder.ReBind<IRateUsService>().To<RateUsService>().ToSingleton().CrossContext();
